@@ -17,9 +17,9 @@ public class RendererSortLayerScript : MonoBehaviour {
 	/// <summary>
 	/// Stores the values first, so later Awake or Start calls reapply them.
 	/// </summary>
-	public void SetSorting(string sortingLayerName1, int sortingOrder1) {
-		sortingLayerName = sortingLayerName1;
-		sortingOrder = sortingOrder1;
+	public void SetSorting(string layerName, int order) {
+		sortingLayerName = layerName;
+		sortingOrder = order;
 		SetSorting();
 	}
 
