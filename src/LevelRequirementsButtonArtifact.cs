@@ -37,9 +37,8 @@ public class LevelRequirementsButtonArtifact : LevelRequirementsButton
 
 	void BuyCampaign(Action onCompleted = null)
 	{
-		bool res = Wealth.BuyArtifactForRubies(The.rubySetup.CampaignUnlockerPrice, levelRequirements.GetArtifact());
 		// A failed purchase opens the shop so the player can get more rubies.
-		if (!res)
+		if (!Wealth.BuyArtifactForRubies(The.rubySetup.CampaignUnlockerPrice, levelRequirements.GetArtifact()))
 		{
 			BuyScreenNew.ShowPopup(null);
 		}
